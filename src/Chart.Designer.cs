@@ -3,14 +3,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Diagnostics.CodeAnalysis;
-using StringProcessing.Eval;
-using Code_Snipets;
-using iNetx_Runtime;
-using DynamicExecution;
-using ACPI;
 using System.Diagnostics;
 
-using StringProcessing.PropertyTypes;
 using System.Data.OleDb;
 
 

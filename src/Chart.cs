@@ -1,15 +1,9 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using StringProcessing.Eval;
-using Code_Snipets;
-using iNetx_Runtime;
-using DynamicExecution;
-using ACPI;
 using System.Net.Sockets;  
 using System.Drawing.Drawing2D;
 
-using StringProcessing.PropertyTypes;
 using System.Data.OleDb;
 
 
