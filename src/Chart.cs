@@ -24,6 +24,8 @@ namespace localhost{
 
 		bool modeisMultiple = false;
 
+		string[] palette = { "Blue", "Red", "Green" };
+
 		public Chart()
 		{
 			
@@ -61,7 +63,7 @@ namespace localhost{
 		/// </summary>
 		public void  cleardata()
 		{
-			for(int i=0;i<x.Length-1;i++)
+			for(int i=0;i<x.Length;i++)
 			{
 				x[i] = i;
 				y[i] = 0;				
@@ -172,14 +174,15 @@ namespace localhost{
 			gr.DrawLine(System.Drawing.Pens.Black, startX, cntrl.Bottom - DefaultFont.Size * 2, cntrl.Right, cntrl.Bottom - DefaultFont.Size * 2);
 			Point[] pt = new Point[100];
 
-			// The +1 keeps the divisor non-zero when maxValue is 0. For example, with right 367
-			// and maxValue 99 each sample step is 3.67 pixels wide.
-			double yedge= right /(maxValue + 1);
-			double xedge = bottom/(maxValue + 1);
+			// Each sample step along x is right / x.Length pixels wide; for example, with right
+			// 367 and 100 samples, 3.67 pixels. Along y, the +1 keeps the divisor non-zero when
+			// maxValue is 0.
+			double xedge = right / (double)x.Length;
+			double yedge = bottom / (maxValue + 1);
 
 			for (var j = 0; j < x.Length; j++)
 			{
-				x[j] = j * yedge;
+				x[j] = j * xedge;
 			}
 			
 			for (var j = 0; j < x.Length; j++)
@@ -187,7 +190,7 @@ namespace localhost{
 				pt[j].X = (int)x[j] + startX;
 				// Screen Y grows downward, so the value is subtracted from bottom to put larger
 				// samples higher.
-				pt[j].Y = (int)(bottom - y[j] * xedge) + startY;
+				pt[j].Y = (int)(bottom - y[j] * yedge) + startY;
 			}
 
 			for (var j = 0; j < x.Length-1; j++)
@@ -359,12 +362,17 @@ namespace localhost{
 
 		private void ResourceUsage_Load(object sender, EventArgs e)
 		{
+			timer1.Enabled = true;
 		}
 
 
 
 		private void groupBox1_Paint(object sender, PaintEventArgs e)
 		{
+			if (modeisMultiple)
+				renderGraphLineS(groupBox1, true, xx, yy, xlab, ylab, subDiv, palette);
+			else
+				renderGraphLine(groupBox1, x, y, xlab, ylab, subDiv);
 		}
 
 
