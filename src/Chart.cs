@@ -256,20 +256,20 @@ namespace localhost{
 			int lab1 = Convert.ToInt32(DefaultFont.Size * xlab.Length);
 			int lab2 = Convert.ToInt32(DefaultFont.Size * xlab.Length);
 
-			int yedge=xx.GetLength(1);
+			int sampleCount=xx.GetLength(1);
 
 			StringFormat CenterTextVerti = new StringFormat(StringFormatFlags.DirectionVertical);
 
-			Point[,] pt = new Point[xx.GetLength(0), yedge];
+			Point[,] pt = new Point[xx.GetLength(0), sampleCount];
 
 			// Both operands are int, so the division truncates before the value is stored. For
 			// example, 367 / 100 gives 3, not 3.67.
-			double wid = right / yedge;
-			double ht = bottom / yedge;
+			double wid = right / sampleCount;
+			double ht = bottom / sampleCount;
 
 			for (var rn = 0; rn < xx.GetLength(0); rn++)
 			{
-				for (var j = 0; j < yedge; j++)
+				for (var j = 0; j < sampleCount; j++)
 				{
 					xx[rn, j] = j * wid;
 				}
@@ -277,7 +277,7 @@ namespace localhost{
 
 			for (var rn = 0; rn < xx.GetLength(0); rn++)
 			{
-				for (var j = 0; j < yedge; j++)
+				for (var j = 0; j < sampleCount; j++)
 				{
 					pt[rn, j].X = (int)xx[rn, j] + startX;
 					pt[rn, j].Y = (int)(bottom- (yy[rn, j] * ht)) + startY;
@@ -307,7 +307,7 @@ namespace localhost{
 					cntrl.Bottom - DefaultFont.Size * 2, cntrl.Right, 
 					cntrl.Bottom - DefaultFont.Size * 2);
 
-				for (var j = 0; j < yedge-1; j = j + 1)
+				for (var j = 0; j < sampleCount-1; j = j + 1)
 				{
 
 					if (j % subDiv == 0)
@@ -351,7 +351,7 @@ namespace localhost{
 				// series than names. An empty palette would throw here.
 				pn = new Pen(Color.FromName(ColorPallete[rn%ColorPallete.Length]));
 
-				for (var j = 0; j < yedge-1; j++)
+				for (var j = 0; j < sampleCount-1; j++)
 				{
 					gr.DrawLine(pn, pt[rn, j], pt[rn, j + 1]);
 					gr.DrawRectangle(pn, pt[rn, j].X - 1, pt[rn, j].Y - 1, 2, 2);
