@@ -172,7 +172,7 @@ namespace localhost{
 
 			gr.DrawLine(System.Drawing.Pens.Black, startX, startY, startX, cntrl.Bottom - DefaultFont.Size * 2);
 			gr.DrawLine(System.Drawing.Pens.Black, startX, cntrl.Bottom - DefaultFont.Size * 2, cntrl.Right, cntrl.Bottom - DefaultFont.Size * 2);
-			Point[] pt = new Point[100];
+			Point[] pt = new Point[x.Length];
 
 			// Each sample step along x is right / x.Length pixels wide; for example, with right
 			// 367 and 100 samples, 3.67 pixels. Along y, the +1 keeps the divisor non-zero when
