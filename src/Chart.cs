@@ -141,7 +141,7 @@ namespace localhost{
 			// The timer is off during the shift and redraw, so its interval starts counting again
 			// only after the redraw finishes.
 			timer1.Enabled = false;
-			y = AddnShift(y, Convert.ToDouble(DateTime.Now.Second));
+			y = AddnShift(y, DateTime.Now.Second);
 			groupBox1.Refresh();
 			timer1.Enabled = true;
 		}
