@@ -256,31 +256,31 @@ namespace localhost{
 			int lab1 = Convert.ToInt32(DefaultFont.Size * xlab.Length);
 			int lab2 = Convert.ToInt32(DefaultFont.Size * xlab.Length);
 
-			int sampleCount=xx.GetLength(1);
+			int sampleCount=x.GetLength(1);
 
 			StringFormat CenterTextVerti = new StringFormat(StringFormatFlags.DirectionVertical);
 
-			Point[,] pt = new Point[xx.GetLength(0), sampleCount];
+			Point[,] pt = new Point[x.GetLength(0), sampleCount];
 
 			// Both operands are int, so the division truncates before the value is stored. For
 			// example, 367 / 100 gives 3, not 3.67.
 			double wid = right / sampleCount;
 			double ht = bottom / sampleCount;
 
-			for (var rn = 0; rn < xx.GetLength(0); rn++)
+			for (var rn = 0; rn < x.GetLength(0); rn++)
 			{
 				for (var j = 0; j < sampleCount; j++)
 				{
-					xx[rn, j] = j * wid;
+					x[rn, j] = j * wid;
 				}
 			}
 
-			for (var rn = 0; rn < xx.GetLength(0); rn++)
+			for (var rn = 0; rn < x.GetLength(0); rn++)
 			{
 				for (var j = 0; j < sampleCount; j++)
 				{
-					pt[rn, j].X = (int)xx[rn, j] + startX;
-					pt[rn, j].Y = (int)(bottom- (yy[rn, j] * ht)) + startY;
+					pt[rn, j].X = (int)x[rn, j] + startX;
+					pt[rn, j].Y = (int)(bottom- (y[rn, j] * bottom / (maxValue + 1))) + startY;
 				}
 			}
 			// Painting the background first wipes the previous lines, so no stale trace remains

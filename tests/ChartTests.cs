@@ -47,6 +47,25 @@ namespace localhost
 				chart.AddNewValueMultiple(new double[] { 80, 100 });
 				Assert.True(DrawnHighAtTheRight(chart, Color.Blue));
 				Assert.True(DrawnHighAtTheRight(chart, Color.Red));
+
+				// Samples far above 100 still fit: the height follows the peak.
+				for (int i = 0; i < 100; i++)
+					chart.AddNewValueMultiple(new double[] { 400, 500 });
+				Assert.True(DrawnHighAtTheRight(chart, Color.Blue));
+				Assert.True(DrawnHighAtTheRight(chart, Color.Red));
+			}
+		}
+
+		[Fact]
+		public void RenderGraphLineSDrawsTheArraysItIsGiven()
+		{
+			using (Chart chart = Shown(true, 1))
+			{
+				double[,] x = new double[1, 100], y = new double[1, 100];
+				for (int j = 0; j < 100; j++)
+					y[0, j] = 1;
+				chart.renderGraphLineS(Box(chart), true, x, y, "Samples", "Value", 10, new[] { "Green" });
+				Assert.True(DrawnHighAtTheRight(chart, Color.Green));
 			}
 		}
 
