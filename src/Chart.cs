@@ -162,7 +162,7 @@ namespace localhost{
 			int right = cntrl.Right - startX;
 
 			int lab1 = Convert.ToInt32(DefaultFont.Size * xlab.Length);
-			int lab2 = Convert.ToInt32(DefaultFont.Size * xlab.Length);
+			int lab2 = Convert.ToInt32(DefaultFont.Size * ylab.Length);
 
 			StringFormat CenterTextVerti = new StringFormat(StringFormatFlags.DirectionVertical);
 			
@@ -254,7 +254,7 @@ namespace localhost{
 			int right = cntrl.Right - startX;
 
 			int lab1 = Convert.ToInt32(DefaultFont.Size * xlab.Length);
-			int lab2 = Convert.ToInt32(DefaultFont.Size * xlab.Length);
+			int lab2 = Convert.ToInt32(DefaultFont.Size * ylab.Length);
 
 			int sampleCount=x.GetLength(1);
 
