@@ -237,6 +237,8 @@ namespace localhost{
 				}
 			}
 			gr.Save();
+			CenterTextVerti.Dispose();
+			gr.Dispose();
 		}//renderGraphLine
 
 
@@ -356,7 +358,10 @@ namespace localhost{
 					gr.DrawLine(pn, pt[rn, j], pt[rn, j + 1]);
 					gr.DrawRectangle(pn, pt[rn, j].X - 1, pt[rn, j].Y - 1, 2, 2);
 				}
+				pn.Dispose();
 			}
+			CenterTextVerti.Dispose();
+			gr.Dispose();
 
 		}
 
